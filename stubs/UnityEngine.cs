@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         public string name;
         public bool activeSelf { get; private set; } = true;
-        public GameObject gameObject => this;
 
         public GameObject(string name)
         {

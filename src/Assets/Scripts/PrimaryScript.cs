@@ -226,23 +226,23 @@ public class PrimaryScript : MonoBehaviour
         }
         else  //Otherwise the player loses a life.
         {
-            if (heart3.gameObject.activeSelf)
+            if (heart3.activeSelf)
             {
-                heart3.gameObject.SetActive(false);
+                heart3.SetActive(false);
                 lives--;
 
                 Debug.Log("Lives: " + lives.ToString());
             }
-            else if (heart2.gameObject.activeSelf)
+            else if (heart2.activeSelf)
             {
-                heart2.gameObject.SetActive(false);
+                heart2.SetActive(false);
                 lives--;
 
                 Debug.Log("Lives: " + lives.ToString());
             }
-            else if (heart1.gameObject.activeSelf)
+            else if (heart1.activeSelf)
             {
-                heart1.gameObject.SetActive(false);
+                heart1.SetActive(false);
                 lives--;
 
                 Debug.Log("Lives: " + lives.ToString());
